@@ -833,7 +833,7 @@ namespace WindowsApplication1
                 var Bitmap = new Bitmap(PictureBox2.Image);
                 var Icon = System.Drawing.Icon.FromHandle(Bitmap.GetHicon());
                 System.IO.FileStream IO;
-                IO = new System.IO.FileStream(save + ".ico", System.IO.FileMode.CreateNew);
+                IO = new System.IO.FileStream(save, System.IO.FileMode.CreateNew);
                 Icon.Save(IO);
                 IO.Close();
                 MessageBox.Show("Icon has been successfully extracted", "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
