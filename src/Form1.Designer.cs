@@ -707,11 +707,19 @@ namespace WindowsApplication1
             var dialogResult = myFileDialog.ShowDialog();
             if (dialogResult == DialogResult.OK)
             {
-                TextBox2.Text = myFileDialog.FileName;
-                Icon ico;
-                ico = new Icon(myFileDialog.FileName);
-                bitmap = new Bitmap(ico.ToBitmap());
-                PictureBox1.Image = bitmap;
+                try
+                {
+                    Icon ico;
+                    ico = new Icon(myFileDialog.FileName);
+                    bitmap = new Bitmap(ico.ToBitmap());
+                    ico.Dispose();
+                    PictureBox1.Image = bitmap;
+                    TextBox2.Text = myFileDialog.FileName;
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show("Please enter a valid icon path", "No Icon Selected", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                }
             }
         }
 

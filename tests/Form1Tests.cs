@@ -17,6 +17,8 @@ namespace WindowsApplication1.Tests
         public Form1Tests()
         {
             Directory.CreateDirectory(folder);
+            // Mono's file dialogs open on the Desktop when the folder they last showed is gone
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             form.Show();
         }
 
@@ -77,8 +79,14 @@ namespace WindowsApplication1.Tests
             };
             Wait();
             timer.Start();
-            button.PerformClick();
-            timer.Stop();
+            try
+            {
+                button.PerformClick();
+            }
+            finally
+            {
+                timer.Stop();
+            }
             Assert.Equal(answers.Length, captions.Count);
             return captions;
         }
@@ -126,6 +134,10 @@ namespace WindowsApplication1.Tests
             Answer(form.Button2, icon);
             Assert.Equal(icon, form.TextBox2.Text);
             Assert.NotNull(form.PictureBox1.Image);
+            string text = Path.Combine(folder, "notes.txt");
+            File.WriteAllText(text, "not an icon");
+            Assert.Equal("No Icon Selected", Answer(form.Button2, text, "OK")[1]);
+            Assert.Equal(icon, form.TextBox2.Text);
         }
 
         [Fact]
