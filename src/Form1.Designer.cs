@@ -1,6 +1,5 @@
 using Microsoft.VisualBasic;
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Runtime.CompilerServices;
@@ -12,14 +11,11 @@ namespace WindowsApplication1
     public class Form1 : System.Windows.Forms.Form
     {
         private System.ComponentModel.IContainer components;
-        private static List<WeakReference> __ENCList = new List<WeakReference>();
 
         [DebuggerNonUserCode()]
         public Form1()
         {
             Load += Form1_Load;
-            lock (__ENCList)
-                __ENCList.Add(new WeakReference(this));
             InitializeComponent();
         }
 
