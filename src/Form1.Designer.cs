@@ -722,7 +722,7 @@ namespace WindowsApplication1
         private void Button3_Click(object sender, EventArgs e)
         {
             FolderIcons.FolderIcon folderIcon;
-            if ((TextBox1.Text ?? "") == ("Select a folder" ?? ""))
+            if (TextBox1.Text == "Select a folder")
             {
                 Interaction.MsgBox("Wrong path. Please select a correct folder path and try again");
             }
@@ -768,11 +768,11 @@ namespace WindowsApplication1
 
         private void Timer1_Tick(object sender, EventArgs e)
         {
-            if ((TextBox1.Text ?? "") == ("Select a folder" ?? ""))
+            if (TextBox1.Text == "Select a folder")
             {
                 Button3.Enabled = false;
             }
-            else if ((TextBox2.Text ?? "") == ("Select an icon" ?? ""))
+            else if (TextBox2.Text == "Select an icon")
             {
                 Button3.Enabled = false;
             }
@@ -781,11 +781,11 @@ namespace WindowsApplication1
                 Button3.Enabled = true;
             }
 
-            if ((TextBox3.Text ?? "") == ("Select a file" ?? ""))
+            if (TextBox3.Text == "Select a file")
             {
                 Button7.Enabled = false;
             }
-            else if ((TextBox4.Text ?? "") == ("Select a save path" ?? ""))
+            else if (TextBox4.Text == "Select a save path")
             {
                 Button7.Enabled = false;
             }
