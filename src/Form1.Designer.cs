@@ -686,7 +686,6 @@ namespace WindowsApplication1
 
         private void Button2_Click(object sender, EventArgs e)
         {
-            Bitmap bitmap;
             var myFileDialog = new OpenFileDialog();
             if (TextBox1.Text.Length > 0)
                 myFileDialog.InitialDirectory = TextBox1.Text;
@@ -705,11 +704,9 @@ namespace WindowsApplication1
             {
                 try
                 {
-                    Icon ico;
-                    ico = new Icon(myFileDialog.FileName);
-                    bitmap = new Bitmap(ico.ToBitmap());
+                    var ico = new Icon(myFileDialog.FileName);
+                    PictureBox1.Image = new Bitmap(ico.ToBitmap());
                     ico.Dispose();
-                    PictureBox1.Image = bitmap;
                     TextBox2.Text = myFileDialog.FileName;
                 }
                 catch (Exception)
@@ -721,7 +718,6 @@ namespace WindowsApplication1
 
         private void Button3_Click(object sender, EventArgs e)
         {
-            FolderIcons.FolderIcon folderIcon;
             if (TextBox1.Text == "Select a folder")
             {
                 Interaction.MsgBox("Wrong path. Please select a correct folder path and try again");
@@ -738,9 +734,8 @@ namespace WindowsApplication1
                             if (System.IO.File.Exists(TextBox2.Text))
                             {
                                 // call the folder icon creator
-                                folderIcon = new FolderIcons.FolderIcon(TextBox1.Text);
+                                var folderIcon = new FolderIcons.FolderIcon(TextBox1.Text);
                                 folderIcon.CreateFolderIcon(TextBox2.Text, "");
-                                folderIcon = null;
                                 MessageBox.Show("Icon assigned to folder", "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
                             else
@@ -753,7 +748,7 @@ namespace WindowsApplication1
                             MessageBox.Show("Please enter a valid folder path", "No Folder Selected", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         Interaction.MsgBox("Unknown error has occured");
                     }
@@ -836,8 +831,7 @@ namespace WindowsApplication1
             {
                 var Bitmap = new Bitmap(PictureBox2.Image);
                 var Icon = System.Drawing.Icon.FromHandle(Bitmap.GetHicon());
-                System.IO.FileStream IO;
-                IO = new System.IO.FileStream(save, System.IO.FileMode.CreateNew);
+                var IO = new System.IO.FileStream(save, System.IO.FileMode.CreateNew);
                 Icon.Save(IO);
                 IO.Close();
                 MessageBox.Show("Icon has been successfully extracted", "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
