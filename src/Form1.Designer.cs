@@ -676,12 +676,12 @@ namespace WindowsApplication1
 
         private void Button1_Click(object sender, EventArgs e)
         {
-            var myFileDialog = new FolderBrowserDialog();
-            myFileDialog.SelectedPath = TextBox1.Text;
-            myFileDialog.Description = "Select a folder";
-            var dialogResult = myFileDialog.ShowDialog();
+            var myFolderDialog = new FolderBrowserDialog();
+            myFolderDialog.SelectedPath = TextBox1.Text;
+            myFolderDialog.Description = "Select a folder";
+            var dialogResult = myFolderDialog.ShowDialog();
             if (dialogResult == DialogResult.OK)
-                TextBox1.Text = myFileDialog.SelectedPath;
+                TextBox1.Text = myFolderDialog.SelectedPath;
         }
 
         private void Button2_Click(object sender, EventArgs e)
@@ -829,11 +829,11 @@ namespace WindowsApplication1
             // icon extraction and saving
             try
             {
-                var Bitmap = new Bitmap(PictureBox2.Image);
-                var Icon = System.Drawing.Icon.FromHandle(Bitmap.GetHicon());
-                var IO = new System.IO.FileStream(save, System.IO.FileMode.CreateNew);
-                Icon.Save(IO);
-                IO.Close();
+                var bitmap = new Bitmap(PictureBox2.Image);
+                var icon = System.Drawing.Icon.FromHandle(bitmap.GetHicon());
+                var stream = new System.IO.FileStream(save, System.IO.FileMode.CreateNew);
+                icon.Save(stream);
+                stream.Close();
                 MessageBox.Show("Icon has been successfully extracted", "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             catch (Exception ex)
